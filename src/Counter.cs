@@ -1,0 +1,4 @@
+public static class Counter
+{
+    public static int Count;
+}
